@@ -1,0 +1,11 @@
+namespace EPassportDeclare.Print
+{
+    enum ItemType
+    {
+        NotDifine = 0,
+        Rect,
+        Line,
+        Text,
+        Image
+    }
+}
