@@ -97,9 +97,9 @@ namespace EPassportDeclare
         /// <returns>当前团组人数</returns>
         private int getGroupPersonAmount(string sFilePath)
         {
-            // The directory part is kept with its trailing backslash, so sFilePath may be either
+            // The directory part is kept with its trailing separator, so sFilePath may be either
             // the group file or any member file in the same folder.
-            int nLashtBk = sFilePath.LastIndexOf("\\");
+            int nLashtBk = sFilePath.LastIndexOf(Path.DirectorySeparatorChar);
             string path = sFilePath.Substring(0, nLashtBk + 1);
             string[] XMLfilenamelist = Directory.GetFiles(path, "*.bin");
             
@@ -133,7 +133,7 @@ namespace EPassportDeclare
                 // order GetMemberList returns; edit, delete and print all look members up by the
                 // list box index, so this map must stay in step with lstPerson.
                 dicPersonInfoFile = new Dictionary<int, string>();
-                int nLastSlash = sFilePath.LastIndexOf("\\");
+                int nLastSlash = sFilePath.LastIndexOf(Path.DirectorySeparatorChar);
                 int nLastSlash2 = 0;
 
                 string sName = string.Empty;
@@ -142,12 +142,12 @@ namespace EPassportDeclare
 
                 _lstMembers = Helper.GetMemberList(sGroupPath);
                 lstPerson = new List<PersonInfo>();
-                string sGroupDir = sFilePath.Substring(0, sFilePath.LastIndexOf("\\") + 1);
+                string sGroupDir = sFilePath.Substring(0, sFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 string sPersonFile = string.Empty;
                 int nPersonIndex = 0;
                 for (int i = 0; i < _lstMembers.Count; i++)
                 {
-                    nLastSlash2 = _lstMembers[i].LastIndexOf("\\");
+                    nLastSlash2 = _lstMembers[i].LastIndexOf(Path.DirectorySeparatorChar);
                     sName = _lstMembers[i].Substring(nLastSlash2 + 1);
                     // The last four characters are cut off as the file extension, so
                     // "Zhang_01.bin" gives "Zhang_01"; a name shorter than four characters makes
@@ -309,9 +309,9 @@ namespace EPassportDeclare
                 ucPerson._dicPhotoNum.Clear();
 
                 // The group folder name is the second-to-last path segment, so
-                // "...\\G01\\Group.bin" gives "G01"; a path with no backslash makes the index -1
+                // "...\\G01\\Group.bin" gives "G01"; a path with no separator makes the index -1
                 // and throws.
-                string[] strPath = m_GroupXMLPath.Split('\\');
+                string[] strPath = m_GroupXMLPath.Split(Path.DirectorySeparatorChar);
                 m_GroupDirectory = strPath[strPath.Length - 2];
 
                 int gPersonAmount = getGroupPersonAmount(m_GroupXMLPath);
@@ -636,7 +636,7 @@ namespace EPassportDeclare
             }
             // The order is kept in a file named "Index" in the group folder; the list is then
             // reread so positions and the dictionary follow the new order.
-            string sIndexFile = Path.Combine(this.ucGroupInstance.strGroupXMLPath.Substring(0, this.ucGroupInstance.strGroupXMLPath.LastIndexOf("\\")), "Index");
+            string sIndexFile = Path.Combine(this.ucGroupInstance.strGroupXMLPath.Substring(0, this.ucGroupInstance.strGroupXMLPath.LastIndexOf(Path.DirectorySeparatorChar)), "Index");
             RebuildIndex(sIndexFile, lstTemp);
             fillPersonToGroupList(m_GroupXMLPath);
             // Setting the selection also raises SelectedIndexChanged, which opens the moved member
@@ -659,7 +659,7 @@ namespace EPassportDeclare
                     }
                 }
 
-                string sIndexFile = Path.Combine(this.ucGroupInstance.strGroupXMLPath.Substring(0, this.ucGroupInstance.strGroupXMLPath.LastIndexOf("\\")),"Index");
+                string sIndexFile = Path.Combine(this.ucGroupInstance.strGroupXMLPath.Substring(0, this.ucGroupInstance.strGroupXMLPath.LastIndexOf(Path.DirectorySeparatorChar)),"Index");
                 RebuildIndex(sIndexFile, _lstMembers);
             }
             catch (Exception e2)
