@@ -164,6 +164,7 @@ namespace EPassportDeclare
             this.cbVisitTask_S.Name = "cbVisitTask_S";
             this.cbVisitTask_S.Size = new System.Drawing.Size(146, 20);
             this.cbVisitTask_S.TabIndex = 5;
+            this.cbVisitTask_S.SelectedIndexChanged += new System.EventHandler(this.cbVisitTask_S_SelectedIndexChanged);
             // 
             // cbVisitPlace
             // 
