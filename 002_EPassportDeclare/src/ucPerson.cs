@@ -232,7 +232,7 @@ namespace EPassportDeclare
 
             // The birthday is reset to today, which fails the birth date rule until a real date is
             // entered.
-            this.dtpBirthday.Text = DateTime.Now.ToString();
+            this.dtpBirthday.Value = DateTime.Now;
 
             epPerson.Clear();
         }
@@ -274,7 +274,7 @@ namespace EPassportDeclare
             // birth place list.
             cbBirthPlaceType.SelectedValue = (dicPerson["BirthPlaceType"]);
             cbBirthPlace.SelectedValue = dicPerson["BirthPlace"];
-            dtpBirthday.Text = dicPerson["Birthday"];
+            dtpBirthday.Value = DateTime.Parse(dicPerson["Birthday"]);
             tbWorkUnit.Text = dicPerson["WorkUnit"];
 
             cbCebsus.SelectedValue = (dicPerson["Cebsus"]);
@@ -860,7 +860,7 @@ namespace EPassportDeclare
                 string num = Full.VerifyDate(PersonNo, ref time);
                 if (num == "0")
                 {
-                    this.dtpBirthday.Text = time.ToString();
+                    this.dtpBirthday.Value = time;
                 }
                 string str2 = "";
                 // The sex digits sit at positions 15-17 of an 18-character number and 13-15 of a
