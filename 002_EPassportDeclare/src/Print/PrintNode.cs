@@ -65,13 +65,18 @@ namespace EPassportDeclare.Print
                     }
                     break;
                 case ItemType.Text:
+                    // 文本按磅（1/72英寸）绘制，框由百分之一英寸换算为磅
+                    GraphicsState state = g.Save();
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.PageScale = 1f;
                     using (Brush brush = new SolidBrush(_color))
                     using (StringFormat sf = new StringFormat())
                     {
                         sf.Alignment = _Alignment;
                         sf.LineAlignment = _vAlignment;
-                        g.DrawString(_TextValue, _font, brush, new RectangleF(_x, _y, _width, _height), sf);
+                        g.DrawString(_TextValue, _font, brush, new RectangleF(_x * 0.72f, _y * 0.72f, _width * 0.72f, _height * 0.72f), sf);
                     }
+                    g.Restore(state);
                     break;
                 case ItemType.Image:
                     if (_img != null)
