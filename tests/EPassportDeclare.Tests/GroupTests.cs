@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EPassportDeclare.Codes;
 using Xunit;
@@ -129,7 +130,7 @@ namespace EPassportDeclare.Tests
                 AddCountry(visitPlace, "USA", 5);
                 AddCountry(visitPlace, "JPN", 3);
                 ListBox places = Get<ListBox>(visitPlace, "lbVisitPlace");
-                Assert.Equal(new object[] { "美国", "日本" }, new List<object>(places.Items.Cast()).ToArray());
+                Assert.Equal(new object[] { "美国", "日本" }, places.Items.Cast<object>().ToArray());
 
                 places.SelectedIndex = 0;
                 Pump();
@@ -168,15 +169,6 @@ namespace EPassportDeclare.Tests
                 Click(visitPlace, "btnSaveVisitPlace");
                 Assert.Equal("tabGroup", Get<TabControl>(frm, "tabInfo").SelectedTab.Name);
             }
-        }
-    }
-
-    static class ListExtensions
-    {
-        public static IEnumerable<object> Cast(this ListBox.ObjectCollection items)
-        {
-            foreach (object o in items)
-                yield return o;
         }
     }
 }
