@@ -263,7 +263,7 @@ namespace EPassportDeclare
             ucGroupInstance.strGroupDirectory = "";
             ucGroupInstance.strGroupXMLPath = "";
             lstPerson = new List<PersonInfo>();
-            personLst.SelectedIndex = -1;
+            Helper.ClearSelection(personLst);
             personLst.DataSource = lstPerson;
             personLst.DisplayMember = "PersonInfoName";
             personLst.ValueMember = "PersonInfoPath";
@@ -398,9 +398,9 @@ namespace EPassportDeclare
             if (ucGroupInstance.strGroupXMLPath.Length != 0)
             {
                 //团组保存后才可以增加成员 初始化人员信息
+                Helper.ClearSelection(personLst);
                 ucPersonInstance.ResetPerson(false);
                 ucPersonInstance.strPersonXMLPath = "";
-                personLst.SelectedIndex = -1;
             }
             else
             {

@@ -216,9 +216,9 @@ namespace EPassportDeclare
         public void ResetGroup()
         {
             tbNote.Text = "";
-            cbGroupProperty.SelectedIndex = -1;
-            cbGroupPropertyChild.SelectedIndex = -1;
-            cbGrouptag.SelectedIndex = -1;
+            Helper.ClearSelection(cbGroupProperty);
+            Helper.ClearSelection(cbGroupPropertyChild);
+            Helper.ClearSelection(cbGrouptag);
             if (cbPassAllCountryType.Items.Count > 0) //默认第一类
             {
                 cbPassAllCountryType.SelectedIndex = 0;
@@ -237,9 +237,9 @@ namespace EPassportDeclare
             cbContracter.ValueMember = "Tel";
             tbGroupName.Text = String.Empty;
             tdpExpectedDate.Value = DateTime.Now.Date;
-            cbVisitTask.SelectedIndex = -1;
-            cbVisitType.SelectedIndex = -1;
-            cbCrossType.SelectedIndex = -1;
+            Helper.ClearSelection(cbVisitTask);
+            Helper.ClearSelection(cbVisitType);
+            Helper.ClearSelection(cbCrossType);
             tbVisitDetail.Text = String.Empty;
             cbFeeSource.Text = String.Empty;
             tbCrossOrganUnit.Text = String.Empty;

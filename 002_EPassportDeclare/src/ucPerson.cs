@@ -214,15 +214,15 @@ namespace EPassportDeclare
             this.tbLastNamePY.Text = string.Empty;
             this.tbCertificateID.Text = string.Empty;
             this.tbDigitalPhoto.Text = string.Empty;
-            this.cbCertificateType.SelectedIndex = -1;
-            this.cbSex.SelectedIndex = -1;
-            this.cbNation.SelectedIndex = -1;
+            Helper.ClearSelection(this.cbCertificateType);
+            Helper.ClearSelection(this.cbSex);
+            Helper.ClearSelection(this.cbNation);
             // Birth place type goes back to the first entry, which reloads the birth place list
             // before a default is chosen in it.
             cbBirthPlaceType.SelectedIndex = 0;
             cbBirthPlace.SelectedValue = "410000";
-            this.cbCareerProperty.SelectedIndex = -1;
-            this.cbPostLevel.SelectedIndex = -1;
+            Helper.ClearSelection(this.cbCareerProperty);
+            Helper.ClearSelection(this.cbPostLevel);
             this.cbFeeType.SelectedIndex = 0;
             tbPost.Text = string.Empty;
             tbBubget.Text = string.Empty;

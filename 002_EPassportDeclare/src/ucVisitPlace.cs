@@ -61,8 +61,8 @@ namespace EPassportDeclare
             nuDays.Value = 0;
             chkIspass.Checked = false;
             tbInvitUnit.Text = string.Empty;
-            cbVisitTask_S.SelectedIndex = -1;
-            cbVisitType_S.SelectedIndex = -1;
+            Helper.ClearSelection(cbVisitTask_S);
+            Helper.ClearSelection(cbVisitType_S);
             if (cbPassCountryType.Items.Count > 0)
             {
                 cbPassCountryType.SelectedIndex = 0;

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -19,11 +19,17 @@ namespace EPassportDeclare.Tests
             {
                 ucGroup group = GroupOf(frm);
                 FillGroup(group, "G" + DateTime.Now.Ticks);
+                // Later entries, because under Mono clearing from the first entry hides a fault.
+                Get<ComboBox>(group, "cbVisitTask").SelectedValue = "020003";
+                Get<ComboBox>(group, "cbGroupProperty").SelectedValue = "081002";
+                Get<ComboBox>(group, "cbGrouptag").SelectedValue = "080002";
+                Pump();
                 Click(frm, "btnGroupNew");
 
                 Assert.Equal("", Get<TextBox>(group, "tbGroupName").Text);
                 Assert.Equal(-1, Get<ComboBox>(group, "cbVisitTask").SelectedIndex);
                 Assert.Equal(-1, Get<ComboBox>(group, "cbGroupProperty").SelectedIndex);
+                Assert.Equal(-1, Get<ComboBox>(group, "cbGrouptag").SelectedIndex);
                 Assert.Equal("河南省教育厅", Get<TextBox>(group, "tbOrganizationUnit").Text);
                 Assert.Equal("", group.strGroupXMLPath);
             }

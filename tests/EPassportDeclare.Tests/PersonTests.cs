@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -104,6 +104,30 @@ namespace EPassportDeclare.Tests
                 Assert.Equal(new[] { "李四" }, Names(frm));
                 Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(groupFile), "张三_*.bin"));
                 Assert.Equal("1", Get<Label>(frm, "lblGroupPersonAmount").Text);
+            }
+        }
+
+        [Fact]
+        public void AddAfterChoosingTheSecondMemberSavesANewMemberAndKeepsBoth()
+        {
+            using (new MessageBoxes())
+            using (MainFrm frm = OpenMain())
+            {
+                string folder = Path.GetDirectoryName(SaveGroup(frm, "G" + DateTime.Now.Ticks));
+                SaveMember(frm, "张", "三", "410105199002031234");
+                SaveMember(frm, "李", "四", "410105198505061234");
+                Get<ListBox>(frm, "personLst").SelectedIndex = 1;
+                Pump();
+
+                Click(frm, "btnAddPerson");
+                Assert.Equal(-1, Get<ListBox>(frm, "personLst").SelectedIndex);
+                Assert.Equal("", Get<TextBox>(PersonOf(frm), "tbFamilyName").Text);
+                Assert.Equal(-1, Get<ComboBox>(PersonOf(frm), "cbCareerProperty").SelectedIndex);
+                SaveMember(frm, "王", "芳", "410104199507080029");
+
+                Assert.Equal(new[] { "张三", "李四", "王芳" }, Names(frm));
+                Assert.Single(Directory.GetFiles(folder, "张三_*.bin"));
+                Assert.Single(Directory.GetFiles(folder, "李四_*.bin"));
             }
         }
 

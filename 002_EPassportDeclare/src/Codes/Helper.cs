@@ -150,6 +150,19 @@ namespace EPassportDeclare.Codes
             cb.SelectedIndex = -1;
         }
         #endregion
+        #region ClearSelection 清除选择
+        /// <summary>
+        /// 清除选择
+        /// </summary>
+        /// <param name="lc"></param>
+        public static void ClearSelection(ListControl lc)
+        {
+            // Under Mono, -1 from a later entry of a bound list moves it to the first entry; a
+            // second -1 clears it. On .NET the second set changes nothing.
+            lc.SelectedIndex = -1;
+            lc.SelectedIndex = -1;
+        }
+        #endregion
 
         /// <summary>
         /// 获得key-value的值
