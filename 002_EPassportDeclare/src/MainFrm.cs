@@ -450,8 +450,9 @@ namespace EPassportDeclare
                     ucPersonInstance.strPersonXMLPath = path;
                     ucPersonInstance.OpenPerson();
                 }
-                catch
+                catch (Exception e2)
                 {
+                    MessageBox.Show(e2.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
@@ -485,8 +486,9 @@ namespace EPassportDeclare
                     MessageBox.Show(AppConstant.PROMPTSELECTPERSON, AppConstant.TIPTITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            catch
+            catch (Exception e2)
             {
+                MessageBox.Show(e2.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         #endregion

@@ -144,7 +144,7 @@ namespace EPassportDeclare
                 foreach (KeyValuePair<string, string> kv in dicPathValue)
                 {
                     //创建路径上缺少的节点
-                    CreateEle(xDoc, kv);
+                    CreateEle(xDoc, kv, xmlFile);
 
                     root = xDoc.SelectSingleNode(kv.Key);
                     if (root != null)
@@ -153,9 +153,7 @@ namespace EPassportDeclare
                     }
                 }
 
-                // The document is always written to CONFIGFILE, whatever xmlFile was loaded, so
-                // edits to any other file land in UnitInfo.xml.
-                xDoc.Save(CONFIGFILE);
+                xDoc.Save(xmlFile);
 
             }
             catch (Exception err)
@@ -169,7 +167,7 @@ namespace EPassportDeclare
         /// Walks the slash-separated key one segment at a time, creating each missing element under
         /// the previous one, so the later SelectSingleNode in EditConfig finds the full path.
         /// </summary>
-        private static void CreateEle(XmlDocument doc, KeyValuePair<string, string> kv)
+        private static void CreateEle(XmlDocument doc, KeyValuePair<string, string> kv, string xmlFile)
         {
             string key = kv.Key;
 
@@ -215,7 +213,7 @@ namespace EPassportDeclare
             }
             // Saves after every key, before EditConfig sets the value, so a failure part-way
             // leaves empty created elements on disk.
-            doc.Save(CONFIGFILE);
+            doc.Save(xmlFile);
         }
     }
 }

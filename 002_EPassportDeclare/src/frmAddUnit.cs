@@ -107,9 +107,12 @@ namespace EPassportDeclare
         {
             // Strips ASCII and full-width hyphens as the user types, e.g. "12345678-9" becomes
             // "123456789".
-            this.txtCode.Text = txtCode.Text.Replace("-", "").Replace("－", "");
-            // Reassigning Text resets the caret, so it is put back at the end.
-            txtCode.SelectionStart = txtCode.Text.Length;
+            string strCode = txtCode.Text.Replace("-", "").Replace("－", "");
+            // Reassigning Text resets the caret, so it is put back where it was, less the hyphens
+            // removed.
+            int iCaret = txtCode.SelectionStart - (txtCode.Text.Length - strCode.Length);
+            this.txtCode.Text = strCode;
+            txtCode.SelectionStart = Math.Max(0, iCaret);
             txtCode.SelectionLength = 0;
         }
 

@@ -371,15 +371,14 @@ namespace EPassportDeclare
             }
             else
             {
-                //删除xml文件重写
-                IOHelper.DeleteFile(strGroupXMLPath);
-
+                // Group.bin is not deleted first; SaveFile replaces it, so a failed move leaves the
+                // saved group in place.
                 var strStart = tbGroupName.Text.Trim() + "_";
                 var path = AppDomain.CurrentDomain.BaseDirectory + "GroupInformation\\";
-                // This keeps everything after the first underscore of the current folder name and
+                // This keeps everything after the last underscore of the current folder name and
                 // puts the new group name in front of it. Example: "Old_20150414112903" renamed to
                 // "New" becomes "New_20150414112903".
-                var newfileName = strStart + strGroupDirectory.Substring(strGroupDirectory.IndexOf("_") + 1);
+                var newfileName = strStart + strGroupDirectory.Substring(strGroupDirectory.LastIndexOf("_") + 1);
                 // The folder is moved only when the group name prefix has changed. Otherwise the
                 // existing folder is rewritten in place.
                 if (!strGroupDirectory.StartsWith(strStart))

@@ -928,9 +928,9 @@ namespace EPassportDeclare
         {
             if (cbCertificateType.SelectedValue != null)
             {
-                // This branch tests 010002 while other places test 010001, so any type other than
-                // 010002 is validated as an ID card here.
-                if (cbCertificateType.SelectedValue.ToString().Trim() == "010002")
+                // Only 010001, the ID card, is validated as an ID number, as everywhere else; any
+                // other type just requires a value.
+                if (cbCertificateType.SelectedValue.ToString().Trim() != "010001")
                 {
                     CheckInput(tbCertificateID, 1);
                     tbCertificateID.ForeColor = Color.Black;
@@ -1029,12 +1029,6 @@ namespace EPassportDeclare
             {
                 iPersonIndex = ++personCYXH;
             }
-            else
-            {
-                // The old file is deleted before the new path is built, because each save writes a
-                // new file named with the current time rather than overwriting.
-                IOHelper.DeleteFile(strPersonXMLPath);//删除原来信息
-            }
 
             // The old path is kept so subscribers can repoint their index entry from the old file
             // to the new one.
@@ -1044,17 +1038,28 @@ namespace EPassportDeclare
             // within one second would share a file name.
             string strFileName = familyName + tbLastName.Text.Trim() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
 
-            strPersonXMLPath = Path.Combine(Path.Combine(GlobalHelper.XMLPath, ucGroupInstance.strGroupDirectory), strFileName + ".bin");
+            string strNewPath = Path.Combine(Path.Combine(GlobalHelper.XMLPath, ucGroupInstance.strGroupDirectory), strFileName + ".bin");
+
+            // From here on the caller shows a message either way. A failed write leaves the old
+            // file, the path and the index as they were.
+            iNeedMsgBox = true;
+            if (!SavePersonXML(strNewPath))
+            {
+                return false;
+            }
+            // Each save writes a new file named with the current time rather than overwriting, so
+            // the old file is deleted once the new one is written.
+            if (str1 != "" && str1 != strNewPath)
+            {
+                IOHelper.DeleteFile(str1);//删除原来信息
+            }
+            strPersonXMLPath = strNewPath;
 
             if (updateIndexEvent != null)
             {
                 updateIndexEvent(str1, strPersonXMLPath);///更新哈希表团组人员索引
             }
-
-            // From here on the caller shows a message either way, since the old file is already
-            // gone and the index already points at the new path.
-            iNeedMsgBox = true;
-            return SavePersonXML(strPersonXMLPath);
+            return true;
         }
 
         /// <summary>

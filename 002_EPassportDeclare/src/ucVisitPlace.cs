@@ -170,8 +170,8 @@ namespace EPassportDeclare
             // Every index used elsewhere in this class depends on this order.
             string[] tmp = new string[9];
             tmp[0] = cbVisitPlace.Text;
-            // SelectedValue is the country code that matches the name chosen in the combo box.
-            tmp[1] = cbVisitPlace.SelectedValue.ToString();
+            // The code is looked up by the name, which may be typed rather than picked from the list.
+            tmp[1] = Helper._dicCountryName[cbVisitPlace.Text];
             tmp[2] = ((int)nuDays.Value).ToString();
             tmp[3] = chkIspass.Checked ? "1" : "0";
             tmp[4] = tbVisitCity.Text.Trim();

@@ -117,6 +117,14 @@ namespace EPassportDeclare.Tests
                 Assert.Equal(name + "R_" + stamp, group.strGroupDirectory);
                 Assert.False(Directory.Exists(oldDir));
                 Assert.Equal(name + "R", PrintHelper.ParseGroupXML(group.strGroupXMLPath)["GroupName"]);
+
+                // A folder already holding the new name stops the move, and the saved group stays.
+                string groupFile = group.strGroupXMLPath;
+                Directory.CreateDirectory(Path.Combine(GlobalHelper.XMLPath, name + "S_" + stamp));
+                Get<TextBox>(group, "tbGroupName").Text = name + "S";
+                Assert.ThrowsAny<IOException>(() => Click(group, "btnSaveGrp"));
+                Assert.Equal(groupFile, group.strGroupXMLPath);
+                Assert.Equal(name + "R", PrintHelper.ParseGroupXML(groupFile)["GroupName"]);
             }
         }
 
@@ -134,9 +142,13 @@ namespace EPassportDeclare.Tests
                 Get<TextBox>(visitPlace, "tbVisitCity").Text = "NewYork";
                 Get<CheckBox>(visitPlace, "chkIspass").Checked = true;
                 AddCountry(visitPlace, "USA", 5);
-                AddCountry(visitPlace, "JPN", 3);
+                // Typed into the country box's text rather than picked from its list.
+                Get<TextBox>(Get<ComboBox>(visitPlace, "cbVisitPlace"), "textbox_ctrl").Text = "日本";
+                Get<NumericUpDown>(visitPlace, "nuDays").Value = 3;
+                Click(visitPlace, "btnAddCountry");
                 ListBox places = Get<ListBox>(visitPlace, "lbVisitPlace");
                 Assert.Equal(new object[] { "美国", "日本" }, places.Items.Cast<object>().ToArray());
+                Assert.Equal("JPN", visitPlace.dicVisiplace["日本"][1]);
 
                 places.SelectedIndex = 0;
                 Pump();

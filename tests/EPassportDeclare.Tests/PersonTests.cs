@@ -108,6 +108,30 @@ namespace EPassportDeclare.Tests
         }
 
         [Fact]
+        public void ASaveOfAnOpenedMemberThatCannotBeWrittenKeepsTheOldFile()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (MainFrm frm = OpenMain())
+            {
+                string folder = Path.GetDirectoryName(SaveGroup(frm, "G" + DateTime.Now.Ticks));
+                SaveMember(frm, "张", "三", "410105199002031234");
+                string file = Directory.GetFiles(folder, "张三_*.bin").Single();
+                Get<ListBox>(frm, "personLst").SelectedIndex = 0;
+                Pump();
+                // Folders in the way of the next seconds' file names make the write fail.
+                System.Threading.Thread.Sleep(1000);
+                for (int i = 0; i < 30; i++)
+                    Directory.CreateDirectory(Path.Combine(folder, "张三_" + DateTime.Now.AddSeconds(i).ToString("yyyyMMddHHmmss") + ".bin"));
+
+                Click(PersonOf(frm), "btnSavePerson");
+                Assert.Contains(AppConstant.SAVEPERSONFAIL, string.Join("|", boxes.Texts));
+                Assert.True(File.Exists(file));
+                Assert.Equal(file, PersonOf(frm).strPersonXMLPath);
+                Assert.Equal(new[] { file }, File.ReadAllLines(Path.Combine(folder, "Index"), GlobalHelper.Encoding));
+            }
+        }
+
+        [Fact]
         public void AddAfterChoosingTheSecondMemberSavesANewMemberAndKeepsBoth()
         {
             using (new MessageBoxes())

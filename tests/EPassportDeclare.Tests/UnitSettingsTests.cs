@@ -52,6 +52,18 @@ namespace EPassportDeclare.Tests
         }
 
         [Fact]
+        public void EditingAnotherConfigFileWritesThatFileAndLeavesTheUnitAlone()
+        {
+            WriteUnitInfo("410000001", "河南省教育厅", "张三", "1");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Other />");
+
+            XMLHelper.EditConfig(file, new Dictionary<string, string> { { "Other/Name", "x" } });
+            Assert.Equal("x", XMLHelper.ReadConfig(file, "Other/Name", ""));
+            Assert.Equal("410000001", Helper.CompanyId);
+        }
+
+        [Fact]
         public void ANewUnitIsAddedOnceAndTickedContactsAreDeleted()
         {
             WriteUnitInfo("", "", "张三,李四", "1,2");

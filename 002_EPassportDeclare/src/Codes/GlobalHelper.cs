@@ -130,7 +130,11 @@ namespace EPassportDeclare.Codes
 
     public class LogFile
     {
+#if DEBUG
+        bool isDebug = true;
+#else
         bool isDebug;
+#endif
         string _sPath = @".\Log\";
         string _sFilePreName = @"error_";
         /// <summary>
@@ -191,9 +195,7 @@ namespace EPassportDeclare.Codes
                     break;
 
                 case CreateCycleType.UnCycle:
-                    // An empty format string makes the file name prefix + DateTime.ToString("") +
-                    // ".log". With the prefix "prc" and a period of Month, a March 2024 entry goes
-                    // to prc202403.log.
+                    // An empty format adds no date, so every entry goes to prefix + ".log".
                     _sCreateCycle = "";  //永不创建新文件
                     break; ;
             }
@@ -242,7 +244,7 @@ namespace EPassportDeclare.Codes
 
                     // The date in the file name comes from the current time, so each new day,
                     // month or year, depending on the period, starts a new file.
-                    string strLogFile = strPath + "\\" + _sFilePreName + DateTime.Now.ToString(_sCreateCycle) + ".log";
+                    string strLogFile = strPath + "\\" + _sFilePreName + (_sCreateCycle == "" ? "" : DateTime.Now.ToString(_sCreateCycle)) + ".log";
                     if (!File.Exists(strLogFile))
                     {
                         FileStream fileCreated = File.Create(strLogFile);
@@ -334,8 +336,8 @@ namespace EPassportDeclare.Codes
 
                     break;
 
-                // isDebug is never assigned in this class, so it stays false. Debug-only logs are
-                // therefore never written, and Release-only logs always are.
+                // isDebug is true in a Debug build only, so Debug-only logs are written there and
+                // Release-only logs in a Release build.
                 case WriteOnVersion.Debug:
                     if (isDebug)
                     {
@@ -360,9 +362,8 @@ namespace EPassportDeclare.Codes
             try
             {
                 FileInfo fi = new FileInfo(filename);
-                // OpenWrite does not truncate. Writing fewer bytes than an existing file holds
-                // leaves its old tail in place. All errors are ignored.
-                FileStream fs1 = fi.OpenWrite();
+                // Create replaces any existing file, so no old tail is left. All errors are ignored.
+                FileStream fs1 = fi.Create();
                 fs1.Write(dataText, 0, dataText.Length);
                 fs1.Close();
             }
@@ -405,10 +406,9 @@ namespace EPassportDeclare.Codes
 
         public static string ToDBS(string str)
         {
-            // \w matches letters, digits, underscore and CJK characters, so only word characters
-            // go through RegReplace. A full-width space is not a word character and is never
-            // passed in, so the space branch does not run from here.
-            return Regex.Replace(str, @"[\w]", new MatchEvaluator(RegReplace));
+            // Every character goes through RegReplace, so full-width punctuation and the
+            // full-width space are converted as well as letters and digits.
+            return Regex.Replace(str, @".", new MatchEvaluator(RegReplace));
         }
 
         private static string RegReplace(Match m)

@@ -158,10 +158,9 @@ namespace EPassportDeclare.Print
             {
                 Byte[] ms = Convert.FromBase64String(strPDF417Img.Substring(2));
 
-                using (MemoryStream msPDF417 = new MemoryStream(ms))
-                {
-                    fts = Image.FromStream(msPDF417);
-                }
+                // The stream stays open for the image's lifetime, since GDI+ may read it again.
+                MemoryStream msPDF417 = new MemoryStream(ms);
+                fts = Image.FromStream(msPDF417);
             }
             else
             {

@@ -388,6 +388,7 @@ namespace EPassportDeclare.Print
             PrintTable printTable = new PrintTable(strConfigFile, dic, dicImg);
             if (printTable.InitPrintInfo())
                 printTable.Print();
+            imgPDF417.Dispose();
         }
 
         /// <summary>
@@ -414,6 +415,7 @@ namespace EPassportDeclare.Print
                 PrintTable printTable = new PrintTable(XMLHelper.GROUP_CONFIG, dic, dicImg);
                 if (printTable.InitPrintInfo())
                     printTable.Print();
+                imgPDF417.Dispose();
             }
             catch (Exception ex)
             {
