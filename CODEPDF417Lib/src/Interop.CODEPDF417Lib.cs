@@ -26,12 +26,12 @@ namespace CODEPDF417Lib
         /// sink list, and both fields stay null until then.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            // FindConnectionPoint is asked for this interface ID; if the container does not expose
-            // it, the call fails and no connection point is stored.
-            System.Guid tmp0 = new System.Guid(new byte[] { ((byte)(238)), ((byte)(184)), ((byte)(255)), ((byte)(105)), ((byte)(79)), ((byte)(104)), ((byte)(142)), ((byte)(70)), ((byte)(130)), ((byte)(79)), ((byte)(124)), ((byte)(229)), ((byte)(93)), ((byte)(137)), ((byte)(198)), ((byte)(17)) });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            // FindConnectionPoint is asked for the events interface's ID; if the container does
+            // not expose it, the call fails and no connection point is stored.
+            System.Guid eventsInterfaceId = typeof(_ICCodeGeneEvents).GUID;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
