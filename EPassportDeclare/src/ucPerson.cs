@@ -254,10 +254,9 @@ namespace EPassportDeclare
                 iPersonIndex = 0;
             }
 
-            string strCratitialName = dicPerson["FamilyNameCN"];
             string strPinYinName = dicPerson["FamilyNamePY"];
 
-            tbFamilyName.Text = strCratitialName;
+            tbFamilyName.Text = dicPerson["FamilyNameCN"];
             tbLastName.Text = dicPerson["LastNameCN"];
             // The PinYin box gets the stored pinyin without spaces and the PY box keeps it spaced,
             // matching how the text-change handlers fill them.
@@ -539,7 +538,7 @@ namespace EPassportDeclare
         /// <returns>成功返回true，失败返回false</returns>
         private bool CheckInput(Control ctrl, int iFlag)
         {
-                bool hasError = false;
+                bool isValid = false;
                 switch (iFlag)
                 {
                     // An empty but disabled control is treated as valid.
@@ -551,7 +550,7 @@ namespace EPassportDeclare
                         else
                         {
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         break;
                     case 2://数字
@@ -561,7 +560,7 @@ namespace EPassportDeclare
                             if (iNum > 0)
                             {
                                 epPerson.SetError(ctrl, "");
-                                hasError = true;
+                                isValid = true;
                             }
                             else
                             {
@@ -621,7 +620,7 @@ namespace EPassportDeclare
                                 epPerson.SetError(tbLastName, "");
                                 epPerson.SetError(tbFamilyNamePinYin, "");
                                 epPerson.SetError(tbLastNamePinYin, "");
-                                hasError = true;
+                                isValid = true;
                             }
                         }
                         break;
@@ -629,7 +628,7 @@ namespace EPassportDeclare
                         if (GlobalHelper.IsIDCard(ctrl.Text.Trim()))
                         {
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         else
                         {
@@ -660,7 +659,7 @@ namespace EPassportDeclare
                             }
                             
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         break;
                     case 6://护照号码
@@ -671,7 +670,7 @@ namespace EPassportDeclare
                         else
                         {
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         break;
                     // A combo with no data source or no items counts as valid, so an empty
@@ -688,7 +687,7 @@ namespace EPassportDeclare
                                 }
                             }
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         break;
                     case 8://出生日期
@@ -703,7 +702,7 @@ namespace EPassportDeclare
                             else
                             {
                                 epPerson.SetError(ctrl, "");
-                                hasError = true;
+                                isValid = true;
                             }
                         }
                         break;
@@ -719,7 +718,7 @@ namespace EPassportDeclare
                                 }
                             }
                             epPerson.SetError(ctrl, "");
-                            hasError = true;
+                            isValid = true;
                         }
                         break;
                     // Budget must parse as a number greater than zero, so 0, negative values and
@@ -731,7 +730,7 @@ namespace EPassportDeclare
                             if (iNum > 0)
                             {
                                 epPerson.SetError(ctrl, "");
-                                hasError = true;
+                                isValid = true;
                             }
                             else
                             {
@@ -744,7 +743,7 @@ namespace EPassportDeclare
                         }
                         break;
                 }
-            return hasError;
+            return isValid;
         }
 
         /// <summary>
@@ -857,25 +856,25 @@ namespace EPassportDeclare
                 DateTime time = DateTime.Now;
                 // VerifyDate returns "0" when it could read a date; only then is the birthday
                 // overwritten from the number.
-                string num = Full.VerifyDate(PersonNo, ref time);
-                if (num == "0")
+                string strVerify = Full.VerifyDate(PersonNo, ref time);
+                if (strVerify == "0")
                 {
                     this.dtpBirthday.Value = time;
                 }
-                string str2 = "";
+                string strSexCode = "";
                 // The sex digits sit at positions 15-17 of an 18-character number and 13-15 of a
                 // 15-character one; an even value sets F and odd sets M, e.g. "123" gives M.
-                if (PersonNo.Length == 0x12)
+                if (PersonNo.Length == 18)
                 {
-                    str2 = PersonNo.Substring(14, 3);
+                    strSexCode = PersonNo.Substring(14, 3);
                 }
                 if (PersonNo.Length == 15)
                 {
-                    str2 = PersonNo.Substring(12, 3);
+                    strSexCode = PersonNo.Substring(12, 3);
                 }
                 try
                 {
-                    if ((int.Parse(str2) % 2) == 0)
+                    if ((int.Parse(strSexCode) % 2) == 0)
                     {
 
                         this.cbSex.SelectedValue = "F";
@@ -1032,7 +1031,7 @@ namespace EPassportDeclare
 
             // The old path is kept so subscribers can repoint their index entry from the old file
             // to the new one.
-            string str1 = strPersonXMLPath;
+            string strOldPath = strPersonXMLPath;
             // The name is surname, given name and a seconds-resolution timestamp, e.g. a save at
             // 14:05:09 on the 3rd of a month ends "_yyyyMM03140509"; two saves of the same name
             // within one second would share a file name.
@@ -1049,15 +1048,15 @@ namespace EPassportDeclare
             }
             // Each save writes a new file named with the current time rather than overwriting, so
             // the old file is deleted once the new one is written.
-            if (str1 != "" && str1 != strNewPath)
+            if (strOldPath != "" && strOldPath != strNewPath)
             {
-                IOHelper.DeleteFile(str1);//删除原来信息
+                IOHelper.DeleteFile(strOldPath);//删除原来信息
             }
             strPersonXMLPath = strNewPath;
 
             if (updateIndexEvent != null)
             {
-                updateIndexEvent(str1, strPersonXMLPath);///更新哈希表团组人员索引
+                updateIndexEvent(strOldPath, strPersonXMLPath);///更新哈希表团组人员索引
             }
             return true;
         }
@@ -1077,8 +1076,7 @@ namespace EPassportDeclare
 
                 diclist.Add("GroupName", ucGroupInstance.strGroupName);
 
-                string sFamileName = tbFamilyName.Text.Trim();
-                diclist.Add("FamilyNameCN", sFamileName);
+                diclist.Add("FamilyNameCN", tbFamilyName.Text.Trim());
                 diclist.Add("LastNameCN", tbLastName.Text.Trim());
                 diclist.Add("FamilyNamePY", tbFamilyNamePY.Text.Trim());
                 diclist.Add("LastNamePY", tbLastNamePY.Text.Trim());
@@ -1101,7 +1099,7 @@ namespace EPassportDeclare
                 diclist.Add("PersonNo", iPersonIndex.ToString());
                 diclist.Add("FeeType", cbFeeType.SelectedValue == null ? string.Empty : cbFeeType.SelectedValue.ToString().Trim());
                 diclist.Add("Bubget", tbBubget.Text.Trim());
-                diclist.Add("ExternalPost", this.txtExternalPost.Text.Trim().ToString());
+                diclist.Add("ExternalPost", this.txtExternalPost.Text.Trim());
                 diclist.Add("DigitalPhoto", tbDigitalPhoto.Text.Trim());
                 diclist.Add("Note", tbNote.Text.Trim());
                 diclist.Add("Nationality", cbNation.SelectedValue ==null?string.Empty:cbNation.SelectedValue.ToString().Trim());
@@ -1110,9 +1108,7 @@ namespace EPassportDeclare
 
                 // Every field is packed into one PDF417 barcode string, and that string, not XML,
                 // is the file content despite the method name.
-                string pdfmengerXML = CPDF417.GetMemberPDF417String(diclist);
-
-                Helper.SaveFile(sPersonXmlPath, pdfmengerXML);
+                Helper.SaveFile(sPersonXmlPath, CPDF417.GetMemberPDF417String(diclist));
 
                 return true;
             }
@@ -1201,9 +1197,9 @@ namespace EPassportDeclare
 
         private void txtFirstName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 183 is the middle dot; it is refused in the given name so the separator
-            // only appears in the surname.
-            if ((int)e.KeyChar == 183)
+            // The middle dot is refused in the given name so the separator only appears in the
+            // surname.
+            if (e.KeyChar == AppConstant.MINORITY[0])
             {
                 MessageBox.Show("中文名中不能包含\"·\"，请把\"·\"放在中文姓中！", AppConstant.TIPTITLE);
                 e.Handled = true;
