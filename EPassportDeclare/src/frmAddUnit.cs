@@ -35,12 +35,12 @@ namespace EPassportDeclare
                 doc.Load(XMLHelper.DICFILE);
                 XmlNode organizationCode = doc.SelectSingleNode("Dictionary/OrganizationCode");
                 XmlNode newNode = doc.CreateElement("Item");
-                XmlAttribute attrName = doc.CreateAttribute("key");
-                attrName.Value = this.txtCode.Text.Trim();
-                XmlAttribute attrKey = doc.CreateAttribute("value");
-                attrKey.Value = this.txtUnit.Text.Trim();
-                newNode.Attributes.Append(attrName);
+                XmlAttribute attrKey = doc.CreateAttribute("key");
+                attrKey.Value = this.txtCode.Text.Trim();
+                XmlAttribute attrValue = doc.CreateAttribute("value");
+                attrValue.Value = this.txtUnit.Text.Trim();
                 newNode.Attributes.Append(attrKey);
+                newNode.Attributes.Append(attrValue);
                 organizationCode.AppendChild(newNode);
                 // The file is saved before the in-memory list is updated, so a failed save leaves
                 // both unchanged.
