@@ -10,7 +10,7 @@ namespace EPassportDeclare
         private TextBox tbContactTelephone;
         private System.Windows.Forms.Label lblContactTelephone;
         private TextBox tbContracter;
-        private System.Windows.Forms.Label lbltbNote;
+        private System.Windows.Forms.Label lblContracter;
         private System.Windows.Forms.CheckBox chkIsSelected;
 
         protected override void Dispose(bool disposing)
@@ -28,7 +28,7 @@ namespace EPassportDeclare
             this.tbContactTelephone = new System.Windows.Forms.TextBox();
             this.lblContactTelephone = new System.Windows.Forms.Label();
             this.tbContracter = new System.Windows.Forms.TextBox();
-            this.lbltbNote = new System.Windows.Forms.Label();
+            this.lblContracter = new System.Windows.Forms.Label();
             this.chkIsSelected = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
@@ -58,14 +58,14 @@ namespace EPassportDeclare
             this.tbContracter.Size = new System.Drawing.Size(102, 21);
             this.tbContracter.TabIndex = 108;
             // 
-            // lbltbNote
+            // lblContracter
             // 
-            this.lbltbNote.AutoSize = true;
-            this.lbltbNote.Location = new System.Drawing.Point(21, 7);
-            this.lbltbNote.Name = "lbltbNote";
-            this.lbltbNote.Size = new System.Drawing.Size(59, 12);
-            this.lbltbNote.TabIndex = 110;
-            this.lbltbNote.Text = "专办员(*)";
+            this.lblContracter.AutoSize = true;
+            this.lblContracter.Location = new System.Drawing.Point(21, 7);
+            this.lblContracter.Name = "lblContracter";
+            this.lblContracter.Size = new System.Drawing.Size(59, 12);
+            this.lblContracter.TabIndex = 110;
+            this.lblContracter.Text = "专办员(*)";
             // 
             // chkIsSelected
             // 
@@ -84,7 +84,7 @@ namespace EPassportDeclare
             this.Controls.Add(this.tbContactTelephone);
             this.Controls.Add(this.lblContactTelephone);
             this.Controls.Add(this.tbContracter);
-            this.Controls.Add(this.lbltbNote);
+            this.Controls.Add(this.lblContracter);
             this.Name = "ucContracter";
             this.Size = new System.Drawing.Size(409, 29);
             this.ResumeLayout(false);

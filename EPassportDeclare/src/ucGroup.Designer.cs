@@ -17,7 +17,7 @@ namespace EPassportDeclare
 
         private void InitializeComponent()
         {
-            this.tbCrossTotalPers = new System.Windows.Forms.GroupBox();
+            this.grpBoxGroup = new System.Windows.Forms.GroupBox();
             this.cbContracter = new System.Windows.Forms.ComboBox();
             this.cbFeeSource = new System.Windows.Forms.ComboBox();
             this.cbPassAllCountryType = new System.Windows.Forms.ComboBox();
@@ -54,7 +54,7 @@ namespace EPassportDeclare
             this.tbGroupName = new System.Windows.Forms.TextBox();
             this.tbContactTelephone = new System.Windows.Forms.TextBox();
             this.lblContactTelephone = new System.Windows.Forms.Label();
-            this.lbltbNote = new System.Windows.Forms.Label();
+            this.lblContracter = new System.Windows.Forms.Label();
             this.lblGroupName = new System.Windows.Forms.Label();
             this.btnSaveGrp = new System.Windows.Forms.Button();
             this.tbApprovalNo = new System.Windows.Forms.TextBox();
@@ -62,61 +62,61 @@ namespace EPassportDeclare
             this.lblType = new System.Windows.Forms.Label();
             this.lblTaskID = new System.Windows.Forms.Label();
             this.lblSendDep = new System.Windows.Forms.Label();
-            this.tbCrossTotalPers.SuspendLayout();
+            this.grpBoxGroup.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tbCrossTotalPers
+            // grpBoxGroup
             // 
-            this.tbCrossTotalPers.Controls.Add(this.cbContracter);
-            this.tbCrossTotalPers.Controls.Add(this.cbFeeSource);
-            this.tbCrossTotalPers.Controls.Add(this.cbPassAllCountryType);
-            this.tbCrossTotalPers.Controls.Add(this.label18);
-            this.tbCrossTotalPers.Controls.Add(this.tbNote);
-            this.tbCrossTotalPers.Controls.Add(this.cbGrouptag);
-            this.tbCrossTotalPers.Controls.Add(this.label8);
-            this.tbCrossTotalPers.Controls.Add(this.cbGroupPropertyChild);
-            this.tbCrossTotalPers.Controls.Add(this.cbGroupProperty);
-            this.tbCrossTotalPers.Controls.Add(this.label7);
-            this.tbCrossTotalPers.Controls.Add(this.tbVisitDetail);
-            this.tbCrossTotalPers.Controls.Add(this.tbSuggestionPaper);
-            this.tbCrossTotalPers.Controls.Add(this.cbDispathDepartment);
-            this.tbCrossTotalPers.Controls.Add(this.label17);
-            this.tbCrossTotalPers.Controls.Add(this.tbNoticeNo);
-            this.tbCrossTotalPers.Controls.Add(this.label15);
-            this.tbCrossTotalPers.Controls.Add(this.tbCrossApproNo);
-            this.tbCrossTotalPers.Controls.Add(this.label16);
-            this.tbCrossTotalPers.Controls.Add(this.tbReceivedNo);
-            this.tbCrossTotalPers.Controls.Add(this.label14);
-            this.tbCrossTotalPers.Controls.Add(this.label13);
-            this.tbCrossTotalPers.Controls.Add(this.tbCrossOrganUnit);
-            this.tbCrossTotalPers.Controls.Add(this.label12);
-            this.tbCrossTotalPers.Controls.Add(this.cbCrossType);
-            this.tbCrossTotalPers.Controls.Add(this.label11);
-            this.tbCrossTotalPers.Controls.Add(this.label10);
-            this.tbCrossTotalPers.Controls.Add(this.cbVisitTask);
-            this.tbCrossTotalPers.Controls.Add(this.label9);
-            this.tbCrossTotalPers.Controls.Add(this.lblFeeSource);
-            this.tbCrossTotalPers.Controls.Add(this.tdpExpectedDate);
-            this.tbCrossTotalPers.Controls.Add(this.lblExpectedDate);
-            this.tbCrossTotalPers.Controls.Add(this.tbOrganizationUnit);
-            this.tbCrossTotalPers.Controls.Add(this.lblOrganizationUnit);
-            this.tbCrossTotalPers.Controls.Add(this.tbGroupName);
-            this.tbCrossTotalPers.Controls.Add(this.tbContactTelephone);
-            this.tbCrossTotalPers.Controls.Add(this.lblContactTelephone);
-            this.tbCrossTotalPers.Controls.Add(this.lbltbNote);
-            this.tbCrossTotalPers.Controls.Add(this.lblGroupName);
-            this.tbCrossTotalPers.Controls.Add(this.btnSaveGrp);
-            this.tbCrossTotalPers.Controls.Add(this.tbApprovalNo);
-            this.tbCrossTotalPers.Controls.Add(this.cbVisitType);
-            this.tbCrossTotalPers.Controls.Add(this.lblType);
-            this.tbCrossTotalPers.Controls.Add(this.lblTaskID);
-            this.tbCrossTotalPers.Controls.Add(this.lblSendDep);
-            this.tbCrossTotalPers.Location = new System.Drawing.Point(8, 5);
-            this.tbCrossTotalPers.Name = "tbCrossTotalPers";
-            this.tbCrossTotalPers.Size = new System.Drawing.Size(604, 468);
-            this.tbCrossTotalPers.TabIndex = 58;
-            this.tbCrossTotalPers.TabStop = false;
-            this.tbCrossTotalPers.Text = "团组信息";
+            this.grpBoxGroup.Controls.Add(this.cbContracter);
+            this.grpBoxGroup.Controls.Add(this.cbFeeSource);
+            this.grpBoxGroup.Controls.Add(this.cbPassAllCountryType);
+            this.grpBoxGroup.Controls.Add(this.label18);
+            this.grpBoxGroup.Controls.Add(this.tbNote);
+            this.grpBoxGroup.Controls.Add(this.cbGrouptag);
+            this.grpBoxGroup.Controls.Add(this.label8);
+            this.grpBoxGroup.Controls.Add(this.cbGroupPropertyChild);
+            this.grpBoxGroup.Controls.Add(this.cbGroupProperty);
+            this.grpBoxGroup.Controls.Add(this.label7);
+            this.grpBoxGroup.Controls.Add(this.tbVisitDetail);
+            this.grpBoxGroup.Controls.Add(this.tbSuggestionPaper);
+            this.grpBoxGroup.Controls.Add(this.cbDispathDepartment);
+            this.grpBoxGroup.Controls.Add(this.label17);
+            this.grpBoxGroup.Controls.Add(this.tbNoticeNo);
+            this.grpBoxGroup.Controls.Add(this.label15);
+            this.grpBoxGroup.Controls.Add(this.tbCrossApproNo);
+            this.grpBoxGroup.Controls.Add(this.label16);
+            this.grpBoxGroup.Controls.Add(this.tbReceivedNo);
+            this.grpBoxGroup.Controls.Add(this.label14);
+            this.grpBoxGroup.Controls.Add(this.label13);
+            this.grpBoxGroup.Controls.Add(this.tbCrossOrganUnit);
+            this.grpBoxGroup.Controls.Add(this.label12);
+            this.grpBoxGroup.Controls.Add(this.cbCrossType);
+            this.grpBoxGroup.Controls.Add(this.label11);
+            this.grpBoxGroup.Controls.Add(this.label10);
+            this.grpBoxGroup.Controls.Add(this.cbVisitTask);
+            this.grpBoxGroup.Controls.Add(this.label9);
+            this.grpBoxGroup.Controls.Add(this.lblFeeSource);
+            this.grpBoxGroup.Controls.Add(this.tdpExpectedDate);
+            this.grpBoxGroup.Controls.Add(this.lblExpectedDate);
+            this.grpBoxGroup.Controls.Add(this.tbOrganizationUnit);
+            this.grpBoxGroup.Controls.Add(this.lblOrganizationUnit);
+            this.grpBoxGroup.Controls.Add(this.tbGroupName);
+            this.grpBoxGroup.Controls.Add(this.tbContactTelephone);
+            this.grpBoxGroup.Controls.Add(this.lblContactTelephone);
+            this.grpBoxGroup.Controls.Add(this.lblContracter);
+            this.grpBoxGroup.Controls.Add(this.lblGroupName);
+            this.grpBoxGroup.Controls.Add(this.btnSaveGrp);
+            this.grpBoxGroup.Controls.Add(this.tbApprovalNo);
+            this.grpBoxGroup.Controls.Add(this.cbVisitType);
+            this.grpBoxGroup.Controls.Add(this.lblType);
+            this.grpBoxGroup.Controls.Add(this.lblTaskID);
+            this.grpBoxGroup.Controls.Add(this.lblSendDep);
+            this.grpBoxGroup.Location = new System.Drawing.Point(8, 5);
+            this.grpBoxGroup.Name = "grpBoxGroup";
+            this.grpBoxGroup.Size = new System.Drawing.Size(604, 468);
+            this.grpBoxGroup.TabIndex = 58;
+            this.grpBoxGroup.TabStop = false;
+            this.grpBoxGroup.Text = "团组信息";
             // 
             // cbContracter
             // 
@@ -448,14 +448,14 @@ namespace EPassportDeclare
             this.lblContactTelephone.TabIndex = 107;
             this.lblContactTelephone.Text = "联系电话(*)";
             // 
-            // lbltbNote
+            // lblContracter
             // 
-            this.lbltbNote.AutoSize = true;
-            this.lbltbNote.Location = new System.Drawing.Point(6, 314);
-            this.lbltbNote.Name = "lbltbNote";
-            this.lbltbNote.Size = new System.Drawing.Size(59, 12);
-            this.lbltbNote.TabIndex = 106;
-            this.lbltbNote.Text = "专办员(*)";
+            this.lblContracter.AutoSize = true;
+            this.lblContracter.Location = new System.Drawing.Point(6, 314);
+            this.lblContracter.Name = "lblContracter";
+            this.lblContracter.Size = new System.Drawing.Size(59, 12);
+            this.lblContracter.TabIndex = 106;
+            this.lblContracter.Text = "专办员(*)";
             // 
             // lblGroupName
             // 
@@ -526,18 +526,18 @@ namespace EPassportDeclare
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.tbCrossTotalPers);
+            this.Controls.Add(this.grpBoxGroup);
             this.Name = "ucGroup";
             this.Size = new System.Drawing.Size(615, 488);
             this.Load += new System.EventHandler(this.ucGroup_Load);
-            this.tbCrossTotalPers.ResumeLayout(false);
-            this.tbCrossTotalPers.PerformLayout();
+            this.grpBoxGroup.ResumeLayout(false);
+            this.grpBoxGroup.PerformLayout();
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private System.Windows.Forms.GroupBox tbCrossTotalPers;
+        private System.Windows.Forms.GroupBox grpBoxGroup;
         private System.Windows.Forms.Label lblGroupName;
         private System.Windows.Forms.Button btnSaveGrp;
         private System.Windows.Forms.TextBox tbApprovalNo;
@@ -547,7 +547,7 @@ namespace EPassportDeclare
         private System.Windows.Forms.Label lblSendDep;
         private System.Windows.Forms.TextBox tbContactTelephone;
         private System.Windows.Forms.Label lblContactTelephone;
-        private System.Windows.Forms.Label lbltbNote;
+        private System.Windows.Forms.Label lblContracter;
         private System.Windows.Forms.TextBox tbGroupName;
         private System.Windows.Forms.TextBox tbOrganizationUnit;
         private System.Windows.Forms.Label lblOrganizationUnit;

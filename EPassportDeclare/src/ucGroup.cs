@@ -91,7 +91,7 @@ namespace EPassportDeclare
                 InitToolTip();
                 // Only direct children of the group box get Enter and Leave handling. Controls
                 // nested deeper are not reached.
-                foreach (var t in tbCrossTotalPers.Controls)
+                foreach (var t in grpBoxGroup.Controls)
                 {
                     if (t is TextBox)
                     {
@@ -402,9 +402,7 @@ namespace EPassportDeclare
             // save result only for an actual write attempt, because a validation failure already
             // shows error icons or its own message box.
             iNeedMsgBox = true;
-            bool result = SaveGroupXML(strGroupXMLPath);
-
-            return result;
+            return SaveGroupXML(strGroupXMLPath);
         }
 
         /// <summary>
@@ -418,7 +416,7 @@ namespace EPassportDeclare
             {
                 var dicGroup = new Dictionary<string, string>();
                 dicGroup.Add("GroupName", tbGroupName.Text.Trim());
-                dicGroup.Add("ApprovalNo", tbApprovalNo.Text.Trim().Trim());
+                dicGroup.Add("ApprovalNo", tbApprovalNo.Text.Trim());
                 dicGroup.Add("ReportUnit",
                     cbDispathDepartment.SelectedValue == null ? string.Empty : cbDispathDepartment.SelectedValue.ToString().Trim());
                 dicGroup.Add("OrganizationUnit", tbOrganizationUnit.Text.Trim());
@@ -460,9 +458,7 @@ namespace EPassportDeclare
 
                 // The whole dictionary is encoded into one string before writing, and the saved
                 // file is read back by ParseGroupXML.
-                var strIndex = CPDF417.GetGroupPDF417String(dicGroup);
-
-                Helper.SaveFile(sGrpXmlPath, strIndex);
+                Helper.SaveFile(sGrpXmlPath, CPDF417.GetGroupPDF417String(dicGroup));
 
                 return true;
             }
@@ -636,10 +632,9 @@ namespace EPassportDeclare
             // never printed.
             if (SaveGroupInfo(ref isInfo))
             {
-                string strArchiveDir = strGroupXMLPath;
                 try
                 {
-                    PrintTable.PrintGroup(strArchiveDir);
+                    PrintTable.PrintGroup(strGroupXMLPath);
                 }
                 catch (Exception ex)
                 {
@@ -715,7 +710,7 @@ namespace EPassportDeclare
             // department's display text.
             if (tbOrganizationUnit.Text.Trim().Length == 0)
             {
-                tbOrganizationUnit.Text = cbDispathDepartment.Text.ToString().Trim();
+                tbOrganizationUnit.Text = cbDispathDepartment.Text.Trim();
             }
             CheckInput(cbDispathDepartment, 5);
         }
