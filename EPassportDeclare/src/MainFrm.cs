@@ -99,8 +99,8 @@ namespace EPassportDeclare
         {
             // The directory part is kept with its trailing separator, so sFilePath may be either
             // the group file or any member file in the same folder.
-            int nLashtBk = sFilePath.LastIndexOf(Path.DirectorySeparatorChar);
-            string path = sFilePath.Substring(0, nLashtBk + 1);
+            int nLastSlash = sFilePath.LastIndexOf(Path.DirectorySeparatorChar);
+            string path = sFilePath.Substring(0, nLastSlash + 1);
             string[] XMLfilenamelist = Directory.GetFiles(path, "*.bin");
             
             // Directory.GetFiles with "*.bin" counts every .bin file in the group folder; one is
@@ -509,7 +509,6 @@ namespace EPassportDeclare
             PrintTable.PrintGroup(m_GroupXMLPath);
             if (this.personLst.Items.Count > 0)
             {
-                List<string> personinfos = new List<string>();
                 // Members print in list order, numbered from 1; the group sheet always prints
                 // first.
                 for (int index = 0; index < dicPersonInfoFile.Count; index++)
@@ -614,27 +613,27 @@ namespace EPassportDeclare
         /// 成员次序调整
         /// </summary>
         /// <param name="nPos"></param>
-        private void RebuildIndexTable(int indexCollection, int nPos)
+        private void RebuildIndexTable(int nSelectedIndex, int nPos)
         {
             // Moves outside the list, or onto the same position, change nothing; this covers
             // Previous on the first member and Next on the last.
-            if (nPos < 0 || nPos >= _lstMembers.Count || nPos == indexCollection)
+            if (nPos < 0 || nPos >= _lstMembers.Count || nPos == nSelectedIndex)
             {
                 return;
             }
             List<string> lstTemp = new List<string>();
             // The selected entry is taken out and put back at nPos, so the others keep their
             // relative order; for example moving index 3 to 0 in [A,B,C,D] gives [D,A,B,C].
-            if (_lstMembers.Count > 0 && indexCollection >= 0)
+            if (_lstMembers.Count > 0 && nSelectedIndex >= 0)
             {
                 for (int i = 0; i < _lstMembers.Count; i++)
                 {
-                    if (i != indexCollection)
+                    if (i != nSelectedIndex)
                     {
                         lstTemp.Add(_lstMembers[i]);
                     }
                 }
-                lstTemp.Insert(nPos, _lstMembers[indexCollection]);
+                lstTemp.Insert(nPos, _lstMembers[nSelectedIndex]);
             }
             // The order is kept in a file named "Index" in the group folder; the list is then
             // reread so positions and the dictionary follow the new order.
@@ -729,7 +728,6 @@ namespace EPassportDeclare
             // the message instead.
             if (personLst.Items.Count > 0 && nIndexItem >= 0)
             {
-                List<string> personinfos = new List<string>();
                 for (int index = nIndexItem; index < dicPersonInfoFile.Count; index++)
                 {
                     // Numbers keep the member's place in the whole group (index + 1), not a count
