@@ -84,20 +84,20 @@ namespace EPassportDeclare.Codes
         #region 打印团组二维码
         private PrintDocument GetPrintDocument(string strGroupFile, int iSignFlag)
         {
-            string stri = GetPdf417Data(strGroupFile);
-            string strbase64Data1 = ConvertToBase64(stri);
-            string strIPassoirtSign = "";
+            string strData = GetPdf417Data(strGroupFile);
+            string strBase64Data = ConvertToBase64(strData);
+            string strSign = "";
             if (iSignFlag == 1)
             {
                 try
                 {
                     byte[] bytSignData = new byte[200];
-                    int index2 = EPassportInfoCore.Sign(strbase64Data1, strbase64Data1.Length, bytSignData);
-                    if (index2 > 0)
+                    int nSignLen = EPassportInfoCore.Sign(strBase64Data, strBase64Data.Length, bytSignData);
+                    if (nSignLen > 0)
                     {
-                        byte[] bytSetData1 = new byte[index2];
-                        Array.Copy(bytSignData, 0, bytSetData1, 0, index2);
-                        strIPassoirtSign = Convert.ToBase64String(bytSetData1);
+                        byte[] bytSign = new byte[nSignLen];
+                        Array.Copy(bytSignData, 0, bytSign, 0, nSignLen);
+                        strSign = Convert.ToBase64String(bytSign);
                     }
                     else
                     {
@@ -111,7 +111,7 @@ namespace EPassportDeclare.Codes
                     GlobalHelper.ErrorLog.WriteLine("签名失败", e.Message);
                 }
             }
-            strGroupInfo = "2|" + strbase64Data1 + "|" + strIPassoirtSign + "|";
+            strGroupInfo = "2|" + strBase64Data + "|" + strSign + "|";
             PrintDocument document = new PrintDocument();
             document.PrintPage += GroupPrintPageEvent;
             return document;
@@ -137,9 +137,9 @@ namespace EPassportDeclare.Codes
         #region 打印成员二维码
         private PrintDocument GetPrintDocument(string strMemberFile)
         {
-            string stri = GetPdf417Data(strMemberFile);
-            string strIPassoirtSign = "";
-            strPersonInfo = "2|" + ConvertToBase64(stri) + "|" + strIPassoirtSign + "|";
+            string strData = GetPdf417Data(strMemberFile);
+            string strSign = "";
+            strPersonInfo = "2|" + ConvertToBase64(strData) + "|" + strSign + "|";
             PrintDocument document = new PrintDocument();
             document.PrintPage += PersonPrintPageEvent;
             return document;
@@ -176,8 +176,7 @@ namespace EPassportDeclare.Codes
         }
         public static string GetPdf417Data(string strFile)
         {
-            string strRet = "";
-            return strRet;
+            return "";
         }
         #endregion
 

@@ -149,24 +149,24 @@ namespace EPassportDeclare.Print
 
         public static Image GetPDF417Img(string strInfo)
         {
-            Image fts = null; ;
+            Image imgPDF417 = null;
             CODEPDF417Lib.CCodeGeneClass genePDF417 = new CODEPDF417Lib.CCodeGeneClass();
             string strPDF417Img = genePDF417.GetCodeImage(strInfo);
             // The generator signals success with a "0," prefix followed by Base64 image data. Any
             // other reply is treated as a failure.
             if (strPDF417Img.StartsWith("0,"))
             {
-                Byte[] ms = Convert.FromBase64String(strPDF417Img.Substring(2));
+                Byte[] bytImg = Convert.FromBase64String(strPDF417Img.Substring(2));
 
                 // The stream stays open for the image's lifetime, since GDI+ may read it again.
-                MemoryStream msPDF417 = new MemoryStream(ms);
-                fts = Image.FromStream(msPDF417);
+                MemoryStream msPDF417 = new MemoryStream(bytImg);
+                imgPDF417 = Image.FromStream(msPDF417);
             }
             else
             {
                 throw new Exception("生成二维码数据失败!");
             }
-            return fts;
+            return imgPDF417;
         }
 
         /// <summary>
@@ -178,18 +178,17 @@ namespace EPassportDeclare.Print
         {
             int cols = 9;
 
-            int temp1 = len / 100 - 1;
-            if (temp1 < 0)
+            int nAddCols = len / 100 - 1;
+            if (nAddCols < 0)
             {
-                temp1 = 1;
+                nAddCols = 1;
             }
 
-            cols += temp1;
+            cols += nAddCols;
 
-            int temp2 = len % 100 - 49;
-            if (temp2 > 0)
+            if (len % 100 - 49 > 0)
             {
-                cols++; ;
+                cols++;
             }
 
             return cols;

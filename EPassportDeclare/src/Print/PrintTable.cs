@@ -35,12 +35,9 @@ namespace EPassportDeclare.Print
         /// <returns></returns>
         public static float GetpixelsByMM(float mm)
         {
-            float pixels;
-
             // Divides by 2.54 and multiplies by 10, so 25.4 mm gives 100. That is one inch in the
             // hundredths of an inch that PrintDocument graphics draw in by default.
-            pixels = mm / 2.54f * 10f;
-            return pixels;
+            return mm / 2.54f * 10f;
 
         }
         #endregion 得到一个以毫米为单位的标尺
