@@ -189,19 +189,19 @@ namespace EPassportDeclare
             TextBox txt = sender as TextBox;
             this.lbFamilyName.Visible = false;
 
-            ArrayList text = PinYin.ConvertAll(txt.Text.Trim());
+            ArrayList lstPinYin = PinYin.ConvertAll(txt.Text.Trim());
 
             // One reading is filled in directly. Several readings fill in the first and show the
             // list so the user can pick another. No reading clears the pinyin box.
-            if (text.Count == 1)
+            if (lstPinYin.Count == 1)
             {
-                txtEnglishXing.Text = this.ProcessPinYin(text[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
+                txtEnglishXing.Text = this.ProcessPinYin(lstPinYin[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
             }
-            else if (text.Count > 1)
+            else if (lstPinYin.Count > 1)
             {
-                txtEnglishXing.Text = this.ProcessPinYin(text[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
+                txtEnglishXing.Text = this.ProcessPinYin(lstPinYin[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
                 lbFamilyName.Items.Clear();
-                foreach (string name in text)
+                foreach (string name in lstPinYin)
                 {
                     lbFamilyName.Items.Add(this.ProcessPinYin(name));//2014-10-24处理“•”没有替换为“·”解决
                 }
@@ -232,17 +232,17 @@ namespace EPassportDeclare
             TextBox txt = sender as TextBox;
             this.lbLastName.Visible = false;
 
-            ArrayList text = PinYin.ConvertAll(txt.Text.Trim());
+            ArrayList lstPinYin = PinYin.ConvertAll(txt.Text.Trim());
 
-            if (text.Count == 1)
+            if (lstPinYin.Count == 1)
             {
-                txtEnglistName.Text = this.ProcessPinYin(text[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
+                txtEnglistName.Text = this.ProcessPinYin(lstPinYin[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
             }
-            else if (text.Count > 1)
+            else if (lstPinYin.Count > 1)
             {
-                txtEnglistName.Text = this.ProcessPinYin(text[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
+                txtEnglistName.Text = this.ProcessPinYin(lstPinYin[0].ToString());//2014-10-24处理“•”没有替换为“·”解决
                 lbLastName.Items.Clear();
-                foreach (string name in text)
+                foreach (string name in lstPinYin)
                 {
                     lbLastName.Items.Add(this.ProcessPinYin(name));//2014-10-24处理“•”没有替换为“·”解决
                 }

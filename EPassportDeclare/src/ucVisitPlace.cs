@@ -90,7 +90,7 @@ namespace EPassportDeclare
                 // A days value that does not parse loads as 0.
                 int.TryParse(tmp[2], out nday);
                 nuDays.Value = nday;
-                chkIspass.Checked = tmp[3] == "1" ? true : false;
+                chkIspass.Checked = tmp[3] == "1";
                 tbVisitCity.Text = tmp[4];
                 tbInvitUnit.Text = tmp[5];
                 cbVisitTask_S.SelectedValue = tmp[6];
@@ -498,9 +498,8 @@ namespace EPassportDeclare
                     dic["ApproveNumDays"] = nDay.ToString();
                 }               
                 //保存到XML中
-                string pdf417 = CPDF417.GetGroupPDF417String(dic);
                 // The whole group is re-encoded and written back to the same path.
-                Helper.SaveFile(ucGroupInstance.strGroupXMLPath, pdf417);
+                Helper.SaveFile(ucGroupInstance.strGroupXMLPath, CPDF417.GetGroupPDF417String(dic));
                 System.Windows.Forms.MessageBox.Show("出访地信息保存成功!", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // Callers are notified only after a successful save, so they can move on to the
                 // next step.
