@@ -197,7 +197,7 @@ namespace EPassportDeclare.Codes
                 case CreateCycleType.UnCycle:
                     // An empty format adds no date, so every entry goes to prefix + ".log".
                     _sCreateCycle = "";  //永不创建新文件
-                    break; ;
+                    break;
             }
 
         }
@@ -425,8 +425,7 @@ namespace EPassportDeclare.Codes
             //如果是空格，则需要全角的到空格"　"。
             if (m.Value[0] == 12288)
             {
-                char c1 = ' ';
-                return c1.ToString();
+                return " ";
             }
             return m.Value;
         }
